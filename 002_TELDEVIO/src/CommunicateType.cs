@@ -1,0 +1,12 @@
+namespace TELDEVIO
+{
+    /// <summary>
+    /// Members take implicit values 0, 1, 2; reordering changes them.
+    /// </summary>
+    public enum CommunicateType
+    {
+        HART,
+        PROFIBUS,
+        FieldBus
+    }
+}
