@@ -35,21 +35,21 @@ namespace QUAVEVIK
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CommunicationProtocol));
-            this.dtgCtrlItemHandler1 = new ABB.DTM500.Library.DTGCtrlItemHandler();
-            this.dtgHeaderBar1 = new ABB.DTM500.Library.DTGHeaderBar();
+            this.dtgCtrlItemHandler1 = new DRAVEVIO.DTM500.Library.DTGCtrlItemHandler();
+            this.dtgHeaderBar1 = new DRAVEVIO.DTM500.Library.DTGHeaderBar();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.panel1 = new System.Windows.Forms.Panel();
             this.resetTree = new Telerik.WinControls.UI.RadTreeView();
-            this.dtgButtonControl1 = new ABB.DTM500.Library.DTGButtonControl();
+            this.dtgButtonControl1 = new DRAVEVIO.DTM500.Library.DTGButtonControl();
             this.pnlControls = new System.Windows.Forms.Panel();
             this.grpCommunicationProtocol = new System.Windows.Forms.GroupBox();
-            this.dtgLblCmbUnit1 = new ABB.DTM500.Library.DTGLblCmbUnit();
+            this.dtgLblCmbUnit1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
             this.lblHint2 = new System.Windows.Forms.Label();
             this.lblHint1 = new System.Windows.Forms.Label();
-            this.cboProtocol = new ABB.DTM500.Library.DTGLblCmbUnit();
+            this.cboProtocol = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
             this.panel2 = new System.Windows.Forms.Panel();
             this.lblWindowName = new System.Windows.Forms.Label();
-            this.dtgStatusBar1 = new ABB.DTM500.Library.DTGStatusBar();
+            this.dtgStatusBar1 = new DRAVEVIO.DTM500.Library.DTGStatusBar();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
@@ -304,7 +304,7 @@ namespace QUAVEVIK
             this.dtgLblCmbUnit1.SelectedIndex = -1;
             this.dtgLblCmbUnit1.SelectedItem = null;
             this.dtgLblCmbUnit1.SelectedValue = null;
-            this.dtgLblCmbUnit1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Write;
+            this.dtgLblCmbUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Write;
             this.dtgLblCmbUnit1.ShowIcon = true;
             this.dtgLblCmbUnit1.Size = new System.Drawing.Size(375, 21);
             this.dtgLblCmbUnit1.Sorted = false;
@@ -373,7 +373,7 @@ namespace QUAVEVIK
             this.cboProtocol.SelectedIndex = -1;
             this.cboProtocol.SelectedItem = null;
             this.cboProtocol.SelectedValue = null;
-            this.cboProtocol.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Write;
+            this.cboProtocol.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Write;
             this.cboProtocol.ShowIcon = true;
             this.cboProtocol.Size = new System.Drawing.Size(375, 21);
             this.cboProtocol.Sorted = false;
@@ -415,13 +415,13 @@ namespace QUAVEVIK
             this.dtgStatusBar1.ChangeDirectOnDevice = false;
             this.dtgStatusBar1.CommunicationActive = false;
             this.dtgStatusBar1.CommunicationInProgress = false;
-            this.dtgStatusBar1.ConnectionState = ABB.DTM500.Library.ConnectionState.NotRequired;
+            this.dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.NotRequired;
             this.dtgStatusBar1.CustomSequenceRegiser = false;
-            this.dtgStatusBar1.DataSetSource = ABB.DTM500.Library.DataSource.None;
-            this.dtgStatusBar1.DeviceDiagnosisStatus = ABB.DTM500.Library.DeviceDiagnosisStatus.None;
+            this.dtgStatusBar1.DataSetSource = DRAVEVIO.DTM500.Library.DataSource.None;
+            this.dtgStatusBar1.DeviceDiagnosisStatus = DRAVEVIO.DTM500.Library.DeviceDiagnosisStatus.None;
             this.dtgStatusBar1.DirectMode = false;
             this.dtgStatusBar1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.dtgStatusBar1.InstanceDataSet = ABB.DTM500.Library.InstanceDataSet.NotRequired;
+            this.dtgStatusBar1.InstanceDataSet = DRAVEVIO.DTM500.Library.InstanceDataSet.NotRequired;
             this.dtgStatusBar1.IsCommunicationSet = false;
             this.dtgStatusBar1.Location = new System.Drawing.Point(0, 600);
             this.dtgStatusBar1.Margin = new System.Windows.Forms.Padding(0);
@@ -466,16 +466,16 @@ namespace QUAVEVIK
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel pnlControls;
         private System.Windows.Forms.Panel panel2;
-        private ABB.DTM500.Library.DTGButtonControl dtgButtonControl1;
+        private DRAVEVIO.DTM500.Library.DTGButtonControl dtgButtonControl1;
         private System.Windows.Forms.Label lblWindowName;
         private System.Windows.Forms.GroupBox grpCommunicationProtocol;
-        private ABB.DTM500.Library.DTGLblCmbUnit cboProtocol;
+        private DRAVEVIO.DTM500.Library.DTGLblCmbUnit cboProtocol;
         private System.Windows.Forms.Label lblHint1;
         private System.Windows.Forms.Label lblHint2;
         private Telerik.WinControls.UI.RadTreeView resetTree;
-        private ABB.DTM500.Library.DTGHeaderBar dtgHeaderBar1;
-        private ABB.DTM500.Library.DTGCtrlItemHandler dtgCtrlItemHandler1;
-        private ABB.DTM500.Library.DTGStatusBar dtgStatusBar1;
-        private ABB.DTM500.Library.DTGLblCmbUnit dtgLblCmbUnit1;
+        private DRAVEVIO.DTM500.Library.DTGHeaderBar dtgHeaderBar1;
+        private DRAVEVIO.DTM500.Library.DTGCtrlItemHandler dtgCtrlItemHandler1;
+        private DRAVEVIO.DTM500.Library.DTGStatusBar dtgStatusBar1;
+        private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLblCmbUnit1;
     }
 }

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using TELDEVIO;
 using Jigfdt.Fdt100;
 
@@ -393,7 +393,7 @@ namespace QUAVEVIK
 
 
             // This names the view that the open request refers to.
-            gResult = objAppletItemManager.fncPutStringValue(intFDTActiveXViewNameHdl, "ABB.DTM500.Library.DTGAbout");
+            gResult = objAppletItemManager.fncPutStringValue(intFDTActiveXViewNameHdl, "DRAVEVIO.DTM500.Library.DTGAbout");
 
             if (gResult != GeneralCodes.OK)
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.SV_ERR, objAlwaysView.LoadResString("FDTActiveXViewNameHdl_FAILED"));

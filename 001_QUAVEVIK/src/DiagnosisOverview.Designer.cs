@@ -7,6 +7,48 @@ namespace QUAVEVIK
 
     public sealed partial class DiagnosisOverview
     {
+        private System.Windows.Forms.CheckBox chkSimOffOn;
+        private System.Windows.Forms.CheckBox ChkStartProtolRec;
+        private System.Windows.Forms.ListView prntlstviewDiagnosisRec;
+        private DiagnosisTree diagOverviewTree;
+        private DiagnosisTree diagnosisTreeSimln;
+
+        /// <summary>
+        /// Creates the controls: the two diagnosis trees share one place, one of them shown at a time.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.chkSimOffOn = new System.Windows.Forms.CheckBox();
+            this.ChkStartProtolRec = new System.Windows.Forms.CheckBox();
+            this.prntlstviewDiagnosisRec = new System.Windows.Forms.ListView();
+            this.diagOverviewTree = new DiagnosisTree();
+            this.diagnosisTreeSimln = new DiagnosisTree();
+            this.SuspendLayout();
+            this.chkSimOffOn.Location = new System.Drawing.Point(8, 8);
+            this.chkSimOffOn.Name = "chkSimOffOn";
+            this.chkSimOffOn.Size = new System.Drawing.Size(240, 20);
+            this.chkSimOffOn.Text = "DTM_SIMULATION";
+            this.ChkStartProtolRec.Location = new System.Drawing.Point(256, 8);
+            this.ChkStartProtolRec.Name = "ChkStartProtolRec";
+            this.ChkStartProtolRec.Size = new System.Drawing.Size(240, 20);
+            this.ChkStartProtolRec.Text = "DTM_START_PROTOCOL_RECORDING";
+            this.diagOverviewTree.Location = new System.Drawing.Point(8, 36);
+            this.diagOverviewTree.Name = "diagOverviewTree";
+            this.diagOverviewTree.Size = new System.Drawing.Size(488, 240);
+            this.diagnosisTreeSimln.Location = this.diagOverviewTree.Location;
+            this.diagnosisTreeSimln.Name = "diagnosisTreeSimln";
+            this.diagnosisTreeSimln.Size = this.diagOverviewTree.Size;
+            this.diagnosisTreeSimln.Visible = false;
+            this.prntlstviewDiagnosisRec.Location = new System.Drawing.Point(8, 284);
+            this.prntlstviewDiagnosisRec.Name = "prntlstviewDiagnosisRec";
+            this.prntlstviewDiagnosisRec.Size = new System.Drawing.Size(488, 120);
+            this.prntlstviewDiagnosisRec.View = System.Windows.Forms.View.List;
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.chkSimOffOn, this.ChkStartProtolRec, this.diagOverviewTree, this.diagnosisTreeSimln, this.prntlstviewDiagnosisRec });
+            this.Name = "DiagnosisOverview";
+            this.Size = new System.Drawing.Size(504, 412);
+            this.ResumeLayout(false);
+        }
+
        private bool UnRegistercommand199(string objectName, double[] arrOldConditions)
         {
            this.blnunregister = false;

@@ -530,12 +530,12 @@ namespace QUAVEVIK
                 //objAlwaysView
                 if (this.objAlwaysView != null)
                 {
-                    // Culture and user-level handlers are removed so a released view gets no
-                    // further callbacks. The connect-state handler added in RegisterEvent is not
-                    // removed here.
+                    // The handlers added in RegisterEvent are removed so a released view gets no
+                    // further callbacks.
                     this.objAlwaysView.CultureChanged -= new EventHandler<CustomEventArgs>(objAlwaysView_CultureChanged);
 
                     this.objAlwaysView.UserLevelChanged -= new System.EventHandler<TELDEVIO.CustomEventArgs>(objAlwaysView_UserLevelChanged);
+                    this.objAlwaysView.ConnectStateChanged -= new System.EventHandler<TELDEVIO.CustomEventArgs>(objAlwaysView_ConnectStateChanged);
                     this.objAlwaysView = null;
                 }
                 this.dtgCtrlItemHandler1 = null;
