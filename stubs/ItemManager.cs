@@ -39,6 +39,9 @@ namespace StandIn
         /// <summary>The views registered now.</summary>
         public int ViewCount => views.Count;
 
+        /// <summary>The views registered now at the item.</summary>
+        public int ViewsAt(string name) => Find(name).Views.Count;
+
         public object Get(string name) => Find(name).Value;
 
         internal object Get(int handle) => handles[handle - 1].Value;
