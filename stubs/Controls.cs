@@ -16,7 +16,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             for (int i = 0; i < 4; i++)
             {
-                buttons[i] = new Button { Name = "Button" + (i + 1), Width = 110, Top = 4, Left = 8 + i * 118 };
+                buttons[i] = new Button { Name = "Button" + (i + 1), Width = 160, Top = 4, Left = 8 + i * 168 };
                 Controls.Add(buttons[i]);
             }
             buttons[0].Click += (sender, e) => Button1Click?.Invoke(this, e);

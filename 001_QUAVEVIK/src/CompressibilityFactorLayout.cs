@@ -12,7 +12,7 @@ namespace QUAVEVIK
     /// </summary>
     internal static class CompressibilityFactorLayout
     {
-        private const int CellLeft = 70, CellTop = 70, ColumnWidth = 76, RowHeight = 26;
+        private const int CellLeft = 84, CellTop = 70, ColumnWidth = 76, RowHeight = 26;
 
         /// <summary>
         /// Creates the 9 pressure x 7 temperature grid with its headers, labels and Reset button.
