@@ -1,3 +1,4 @@
+using System;
 using DRAVEVIO.DTM500.Library;
 
 namespace QUAVEVIK
@@ -45,8 +46,8 @@ namespace QUAVEVIK
 
         private static void WritePoints(string minItem, string maxItem, string pointItem, int count)
         {
-            float min = System.Convert.ToSingle(objSVItems.GetItemCurrentValue(minItem));
-            float max = System.Convert.ToSingle(objSVItems.GetItemCurrentValue(maxItem));
+            float min = Convert.ToSingle(objSVItems.GetItemCurrentValue(minItem));
+            float max = Convert.ToSingle(objSVItems.GetItemCurrentValue(maxItem));
             for (int i = 0; i < count; i++)
             {
                 UpdateFloatSVDObject(pointItem + i, min + (max - min) * i / (count - 1));
