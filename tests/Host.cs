@@ -11,6 +11,12 @@ using Xunit;
 
 namespace Tests
 {
+    /// <summary>A frame whose texts mark each load with "+", to see which texts were loaded again.</summary>
+    internal sealed class MarkingFrame : FrameDtm
+    {
+        public override string LoadResString(string key) => key + "+";
+    }
+
     /// <summary>Opens a screen the way the frame does: in a shown window, started through Init.</summary>
     internal sealed class Host : IDisposable
     {

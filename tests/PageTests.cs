@@ -11,11 +11,6 @@ namespace Tests
     /// <summary>Jobs 7 to 9: the compressibility factor pages and the diagnosis overview.</summary>
     public class PageTests
     {
-        private sealed class MarkingFrame : FrameDtm
-        {
-            public override string LoadResString(string key) => key + "+";
-        }
-
         /// <summary>Places the page as its parent view does: binds its fields and gives Helper the items.</summary>
         private static Control Place(Type pageType, FrameDtm dtm, Form window)
         {

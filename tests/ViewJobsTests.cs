@@ -96,11 +96,6 @@ namespace Tests
             }
         }
 
-        private sealed class MarkingFrame : FrameDtm
-        {
-            public override string LoadResString(string key) => key + "+";
-        }
-
         [Theory]
         [MemberData(nameof(Views))]
         public void CultureAndConnectStateReachTheView(Type view)
