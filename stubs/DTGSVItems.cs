@@ -50,9 +50,12 @@ namespace DRAVEVIO.DTM500.Library
             int handle = -1;
             if (manager.fncRegisterViewAtAppletItem(name, shadow, viewHandle, ref handle, 0, 0) != GeneralCodes.OK)
                 return null;
-            DTGSVItem item = GetItemByHandle(handle) ?? new DTGSVItem(handle, name);
-            if (!registered.Contains(item))
+            DTGSVItem item = GetItemByHandle(handle);
+            if (item == null)
+            {
+                item = new DTGSVItem(handle, name);
                 registered.Add(item);
+            }
             return item;
         }
 
