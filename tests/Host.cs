@@ -11,10 +11,10 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>A frame whose texts mark each load with "+", to see which texts were loaded again.</summary>
+    /// <summary>A frame whose texts mark each load with "+" and the culture's name, to see which texts were loaded again.</summary>
     internal sealed class MarkingFrame : FrameDtm
     {
-        public override string LoadResString(string key) => key + "+";
+        public override string LoadResString(string key) => key + "+" + CurrentFrameCulture.Name;
     }
 
     /// <summary>Opens a screen the way the frame does: in a shown window, started through Init.</summary>

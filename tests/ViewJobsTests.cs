@@ -104,8 +104,9 @@ namespace Tests
             {
                 Label title = host.Find<Label>("lblWindowName");
                 Assert.Matches("^DTM_[A-Z_]+[+]$", title.Text);
+                string loaded = title.Text;
                 host.Dtm.CurrentFrameCulture = new CultureInfo("de-DE");
-                Assert.EndsWith("++", title.Text);
+                Assert.Equal(loaded + "de-DE", title.Text);
 
                 host.Dtm.IsConnected = true;
                 Assert.True(host.View.Enabled);
@@ -132,6 +133,19 @@ namespace Tests
                 });
                 Assert.Equal("", lines);
                 Assert.True(host.View.Enabled);
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Views))]
+        public void AViewRegisteredBeforeInitRegistersItsItems(Type view)
+        {
+            FrameDtm dtm = new FrameDtm();
+            using (Control screen = (Control)Activator.CreateInstance(view))
+            {
+                string lines = Host.Console(() => Assert.Equal(GeneralCodes.OK, dtm.Items.fncRegisterView((IView)screen)));
+                Assert.Equal("", lines);
+                Assert.Equal(1, dtm.Items.ViewsAt("&&private&&PreparetoRelease"));
             }
         }
 

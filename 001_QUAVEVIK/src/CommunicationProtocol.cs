@@ -297,10 +297,10 @@ namespace QUAVEVIK
         {
             if (objAlwaysView != null)
             {
-                lblWindowName.Text = objAlwaysView.LoadResString(lblWindowName.Text);
-                grpCommunicationProtocol.Text = objAlwaysView.LoadResString(grpCommunicationProtocol.Text);
-                lblHint1.Text = objAlwaysView.LoadResString(lblHint1.Text);
-                lblHint2.Text = objAlwaysView.LoadResString(lblHint2.Text);
+                lblWindowName.Text = objAlwaysView.LoadResString("DTM_COMMUNICATION_PROTOCOL");
+                grpCommunicationProtocol.Text = objAlwaysView.LoadResString("DTM_COMMUNICATION_PROTOCOL");
+                lblHint1.Text = objAlwaysView.LoadResString("DTM_PROTOCOL_HINT1");
+                lblHint2.Text = objAlwaysView.LoadResString("DTM_PROTOCOL_HINT2");
             }
         }
 
@@ -924,7 +924,8 @@ namespace QUAVEVIK
                 }
 
                 // RegisterObjects fills the three handles that AboutToolStripMenuItem_Click later
-                // writes through.
+                // writes through, at the manager that gave the view handle.
+                objAppletItemManager = clsAppletItemManager;
                 this.RegisterObjects(lViewHandle);
 
                 //PREPARE TO RELEASE
@@ -944,9 +945,9 @@ namespace QUAVEVIK
             }
             catch (Exception ex)
             {
-                // Any exception here is traced and still reported to the frame as OK.
+                // Any exception here is traced and reported to the frame as ERROR.
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(strComponentName, Severity.Error, ex.Message + ex.StackTrace);
-                return ViewResult.OK;
+                return ViewResult.ERROR;
             }
         }
 

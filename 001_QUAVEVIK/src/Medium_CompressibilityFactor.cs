@@ -119,11 +119,9 @@ namespace QUAVEVIK
         /// <param name="alwaysView">AlwaysView Instance</param>
         internal void RefreshStrings(IAlwaysView alwaysView)
         {
-            // The current Text of each control is used as the resource key. After this call, Text
-            // holds the loaded string. A second call would therefore pass that loaded string as
-            // the key rather than the designer value.
-            gbCompressFactors.Text = alwaysView.LoadResString(gbCompressFactors.Text);
-            btnReset_9_9.Text = alwaysView.LoadResString(btnReset_9_9.Text);
+            // The keys are the designer texts, so a second call loads the same keys again.
+            gbCompressFactors.Text = alwaysView.LoadResString("DTM_COMPRESSIBILITY_FACTOR");
+            btnReset_9_9.Text = alwaysView.LoadResString("DTM_RESET");
         }
         #region Event Handlers
         /// <summary>

@@ -118,10 +118,9 @@ namespace QUAVEVIK
         /// <param name="alwaysView">IAlwaysView object</param>
         internal void RefreshStrings(IAlwaysView alwaysView)
         {
-            // The current control text is used as the resource key, so this assumes the text still
-            // holds the key and not a string that was translated earlier.
-            gbCompressFactors.Text = (alwaysView.LoadResString(gbCompressFactors.Text));
-            btnReset_9_9.Text = (alwaysView.LoadResString(btnReset_9_9.Text));
+            // The keys are the designer texts, so a second call loads the same keys again.
+            gbCompressFactors.Text = (alwaysView.LoadResString("DTM_COMPRESSIBILITY_FACTOR"));
+            btnReset_9_9.Text = (alwaysView.LoadResString("DTM_RESET"));
         }
         #endregion
 

@@ -246,8 +246,8 @@ namespace QUAVEVIK
             // any other code it is never shown and nothing is reported.
             GeneralCodes objGeneralCodes = GeneralCodes.OK;
             IView objPrintView = new DTMPrintView();
-            // objAppletItemManager is assigned in Init. A print click before Init completes would
-            // dereference null here.
+            // objAppletItemManager is assigned when the view is registered and in Init. A print
+            // click before either would dereference null here.
             objGeneralCodes = objAppletItemManager.fncRegisterView(objPrintView);
                 if (objGeneralCodes == GeneralCodes.OK)
                 {
@@ -266,11 +266,9 @@ namespace QUAVEVIK
             // their designer text, which is the resource key itself.
             if (this.objAlwaysView != null)
                 {
-                // The current Text is used as the resource key. The designer sets Text to the key,
-                // so this works on first call; if it runs again, the key is the already-translated
-                // text.
-                this.lblWindowName.Text = objAlwaysView.LoadResString(this.lblWindowName.Text);
-                this.grpModbusParameter.Text = objAlwaysView.LoadResString(this.grpModbusParameter.Text);
+                // The keys are the designer texts, so a culture change loads the same keys again.
+                this.lblWindowName.Text = objAlwaysView.LoadResString("DTM_MODBUS_PARAMETER");
+                this.grpModbusParameter.Text = objAlwaysView.LoadResString("DTM_MODBUS_PARAMETER");
                 }
             }
         #endregion
@@ -921,7 +919,8 @@ namespace QUAVEVIK
                     return objViewResult;
                 }
 
-                // to register fdt resources
+                // to register fdt resources, at the manager that gave the view handle
+                this.objAppletItemManager = clsAppletItemManager;
                 RegisterObjects(lViewHandle);
 
                 if (this.objSVItems.Register(DataTypeId.UnsignedByte, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.Standard) ==
@@ -980,8 +979,8 @@ namespace QUAVEVIK
             {
                 //Trace message for exception
                 DTGDebuggerHelper.GetInstance.DTGTraceMessage(this.strComponentName, Severity.Error, ex.Message + ex.StackTrace);
-                // Any other exception is traced and still reported to the host as OK.
-                return ViewResult.OK;
+                // Any other exception is traced and reported to the host as a failure.
+                return ViewResult.Failed;
             }
         }
 
