@@ -14,6 +14,9 @@ namespace QUAVEVIK
     {
         private const int CellLeft = 84, CellTop = 70, ColumnWidth = 76, RowHeight = 26;
 
+        /// <summary>Resource keys of the group's and the Reset button's texts, set as their designer texts.</summary>
+        internal const string GroupTextId = "DTM_COMPRESSIBILITY_FACTOR", ResetTextId = "DTM_RESET";
+
         /// <summary>
         /// Creates the 9 pressure x 7 temperature grid with its headers, labels and Reset button.
         /// </summary>
@@ -21,7 +24,7 @@ namespace QUAVEVIK
         /// <param name="resetClick">Handler of the Reset button</param>
         internal static void Build(UserControl page, EventHandler resetClick)
         {
-            GroupBox group = Create(page, "gbCompressFactors", new GroupBox { Text = "DTM_COMPRESSIBILITY_FACTOR", Location = new Point(8, 8), Size = new Size(CellLeft + 7 * ColumnWidth + 8, CellTop + 9 * RowHeight + 40) });
+            GroupBox group = Create(page, "gbCompressFactors", new GroupBox { Text = GroupTextId, Location = new Point(8, 8), Size = new Size(CellLeft + 7 * ColumnWidth + 8, CellTop + 9 * RowHeight + 40) });
             group.SuspendLayout();
             group.Controls.Add(Create(page, "label1", new Label { Text = "p", Location = new Point(8, 22), AutoSize = true }));
             group.Controls.Add(Create(page, "dtgLBLPressUnit", new DTGLabel { Text = "bar", Location = new Point(24, 22), AutoSize = true }));
@@ -39,7 +42,7 @@ namespace QUAVEVIK
             {
                 group.Controls.Add(Cell(page, "dtgLTUP" + p, Helper.PressurePointItem + (p - 1), 8, CellTop + (p - 1) * RowHeight, true));
             }
-            Button reset = Create(page, "btnReset_9_9", new Button { Text = "DTM_RESET", Location = new Point(8, CellTop + 9 * RowHeight + 6), AutoSize = true });
+            Button reset = Create(page, "btnReset_9_9", new Button { Text = ResetTextId, Location = new Point(8, CellTop + 9 * RowHeight + 6), AutoSize = true });
             reset.Click += resetClick;
             group.Controls.Add(reset);
             group.ResumeLayout(false);

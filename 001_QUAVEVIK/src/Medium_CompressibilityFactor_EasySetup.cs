@@ -119,8 +119,8 @@ namespace QUAVEVIK
         internal void RefreshStrings(IAlwaysView alwaysView)
         {
             // The keys are the designer texts, so a second call loads the same keys again.
-            gbCompressFactors.Text = (alwaysView.LoadResString("DTM_COMPRESSIBILITY_FACTOR"));
-            btnReset_9_9.Text = (alwaysView.LoadResString("DTM_RESET"));
+            gbCompressFactors.Text = (alwaysView.LoadResString(CompressibilityFactorLayout.GroupTextId));
+            btnReset_9_9.Text = (alwaysView.LoadResString(CompressibilityFactorLayout.ResetTextId));
         }
         #endregion
 
