@@ -833,21 +833,21 @@ namespace QUAVEVIK
         /// <returns></returns>
         DRAVEVIO.DTM500.Library.ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            // Zero state info means nothing to process.
-            if (lStateInfo == 0)
+            // A state of NoErrorVerdictFlag alone means nothing to process.
+            if (lStateInfo == (int)AppletItemState_Flags.NoErrorVerdictFlag)
             {
                 return ViewResult.OK;
             }
 
-            // Notifications with bit value 8 set are ignored, whatever other bits they carry.
-            if ((lStateInfo & 8) != 0)
+            // Fetched-value notifications are ignored, whatever other bits they carry.
+            if ((lStateInfo & (int)AppletItemState_Flags.StateFetchedValuesFlag) != 0)
             {
                 return ViewResult.OK;
             }
 
-            // The same applies to bit value 16. Only notifications with neither bit set reach the
-            // item handling below.
-            if ((lStateInfo & 16) != 0)
+            // The same applies to writing from the device. Only notifications with neither bit set
+            // reach the item handling below.
+            if ((lStateInfo & (int)AppletItemState_Flags.StateWritingFromDevice) != 0)
             {
                 return ViewResult.OK;
             }
