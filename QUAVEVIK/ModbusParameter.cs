@@ -972,7 +972,6 @@ namespace QUAVEVIK
                         Severity.Warning,
                         "Failed to Register the modbusFormat");
                 }
-                #endregion
                 return ViewResult.OK;
             }
             catch (Exception ex)
@@ -1299,6 +1298,7 @@ namespace QUAVEVIK
         {
         }
 
+        #endregion
         #endregion
 
         #region Windows Form Designer generated code
