@@ -145,11 +145,10 @@ namespace QUAVEVIK
 
         private void dtgHeaderBar1_PrintButtonClick(object sender, EventArgs e)
         {
-            GeneralCodes gResult = GeneralCodes.ViewRegistrationFailed;
             IView objView = new DTMPrintView();
 
             // The print view is shown only if the applet item manager accepts its registration.
-            gResult = objAppletItemManager.fncRegisterView(objView);
+            GeneralCodes gResult = objAppletItemManager.fncRegisterView(objView);
 
             if (gResult == GeneralCodes.OK)
             {
@@ -622,11 +621,9 @@ namespace QUAVEVIK
             #region Executing the Sequence
             if (objAlwaysView.IsConnected == true)
             {
-                GeneralCodes gResult = GeneralCodes.ViewRegistrationFailed;
-
                 // A failed start of the write sequence is only traced. The committed data is kept
                 // and nothing is shown to the user.
-                gResult = objAlwaysView.ForceSequence("CommunicationProtocol_Write");
+                GeneralCodes gResult = objAlwaysView.ForceSequence("CommunicationProtocol_Write");
                 if (gResult != GeneralCodes.OK)
                 {
                     DTGDebuggerHelper.GetInstance.DTGTraceMessage(strComponentName, Severity.Info, " Error in Starting Sequence");
@@ -912,7 +909,6 @@ namespace QUAVEVIK
         {
             try
             {
-                ViewResult viewResult = ViewResult.ERROR;
                 objSVItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 objDlg = Dlg.GetInstance;
 
@@ -920,7 +916,7 @@ namespace QUAVEVIK
                 // fetched and reports ERROR.
                 if (objSVItems.RegisterFDTItems() == false)
                 {
-                    return viewResult;
+                    return ViewResult.ERROR;
                 }
 
                 // RegisterObjects fills the three handles that AboutToolStripMenuItem_Click later
@@ -1040,7 +1036,6 @@ namespace QUAVEVIK
             try
             {
                 objFDTManagerRef = dtm as IFDTManagerCallback;
-                bool success = false;
 
                 // The always-view is taken from the start callback. The resource and user-access
                 // code all read through it.
@@ -1051,7 +1046,7 @@ namespace QUAVEVIK
                 objIView = this;
                 // If the frame does not accept the registration, Init returns false before any
                 // view state is set.
-                success = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
+                bool success = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
                 if (success == false)
                 {
                     DTGDebuggerHelper.GetInstance.DTGTraceMessage(strComponentName, Severity.Info, "Returning since not registered.");

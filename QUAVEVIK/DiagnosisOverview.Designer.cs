@@ -54,10 +54,8 @@ namespace QUAVEVIK
            this.blnunregister = false;
            this.blndontunregister = false;
 
-           foreach (double i in arrOldConditions)
+           foreach (double val in arrOldConditions)
            {
-               double val = (double) i;
-
                if (val == 255)
                {
                    this.blnunregister = true;

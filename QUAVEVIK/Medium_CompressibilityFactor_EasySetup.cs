@@ -105,7 +105,6 @@ namespace QUAVEVIK
         #endregion
 
         public Medium_CompressibilityFactor_EasySetup()
-            : base()
         {
             //This call is required by the Component Designer.
             InitializeComponent();
@@ -119,8 +118,8 @@ namespace QUAVEVIK
         internal void RefreshStrings(IAlwaysView alwaysView)
         {
             // The keys are the designer texts, so a second call loads the same keys again.
-            gbCompressFactors.Text = (alwaysView.LoadResString(CompressibilityFactorLayout.GroupTextId));
-            btnReset_9_9.Text = (alwaysView.LoadResString(CompressibilityFactorLayout.ResetTextId));
+            gbCompressFactors.Text = alwaysView.LoadResString(CompressibilityFactorLayout.GroupTextId);
+            btnReset_9_9.Text = alwaysView.LoadResString(CompressibilityFactorLayout.ResetTextId);
         }
         #endregion
 
@@ -167,7 +166,7 @@ namespace QUAVEVIK
             // finalization.
             if (disposing)
             {
-                if (!(components == null))
+                if (components != null)
                 {
                     components.Dispose();
                 }

@@ -244,11 +244,10 @@ namespace QUAVEVIK
             {
             // The print view is shown only if the applet item manager accepts its registration. On
             // any other code it is never shown and nothing is reported.
-            GeneralCodes objGeneralCodes = GeneralCodes.OK;
             IView objPrintView = new DTMPrintView();
             // objAppletItemManager is assigned when the view is registered and in Init. A print
             // click before either would dereference null here.
-            objGeneralCodes = objAppletItemManager.fncRegisterView(objPrintView);
+            GeneralCodes objGeneralCodes = objAppletItemManager.fncRegisterView(objPrintView);
                 if (objGeneralCodes == GeneralCodes.OK)
                 {
                 objPrintView.Show();
@@ -608,10 +607,9 @@ namespace QUAVEVIK
             this.dtgCtrlItemHandler1.CommitDataChanges();
             if (this.objAlwaysView.IsConnected)
             {
-                GeneralCodes objGeneralcodes = GeneralCodes.OK;
                 // A failed sequence start is traced only. The committed data is not rolled back
                 // and the user is not told.
-                objGeneralcodes = this.objAlwaysView.ForceSequence("ModbusParameter_Write");
+                GeneralCodes objGeneralcodes = this.objAlwaysView.ForceSequence("ModbusParameter_Write");
                 if (objGeneralcodes != GeneralCodes.OK)
                 {
                     DTGDebuggerHelper.GetInstance.DTGTraceMessage(this.strComponentName, Severity.Warning, " Error in Starting Sequence");
@@ -908,7 +906,6 @@ namespace QUAVEVIK
             // any item that could not be registered missing.
             try
             {
-                ViewResult objViewResult = ViewResult.Failed;
                 this.objSVItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 this.objDlg = Dlg.GetInstance;
 
@@ -916,7 +913,7 @@ namespace QUAVEVIK
                 // the private items are registered.
                 if (!this.objSVItems.RegisterFDTItems())
                 {
-                    return objViewResult;
+                    return ViewResult.Failed;
                 }
 
                 // to register fdt resources, at the manager that gave the view handle
@@ -1098,7 +1095,6 @@ namespace QUAVEVIK
                 // The next line then throws into the NullReferenceException catch and the view
                 // closes.
                 this.objFDTManagerRef = dtm as IFDTManagerCallback;
-                bool blnRegistered = false;
 
                 IDTMStartAlwaysCallback objICallBack = this.objFDTManagerRef.FetchStartAlwaysView();
                 this.objAlwaysView = (IAlwaysView)objICallBack;
@@ -1106,7 +1102,7 @@ namespace QUAVEVIK
                 this.objIView = this;
                 // Registering the view may cause the host to call SetAppletItemManagRef, which
                 // creates objSVItems. Nothing below that uses objSVItems may move above this call.
-                blnRegistered = this.objFDTManagerRef.InvokeSVAppletRegisterView(ref this.objIView, invokeId, functionCall);
+                bool blnRegistered = this.objFDTManagerRef.InvokeSVAppletRegisterView(ref this.objIView, invokeId, functionCall);
 
                 if (!blnRegistered)
                 {
