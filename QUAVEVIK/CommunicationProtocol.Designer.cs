@@ -39,7 +39,7 @@ namespace QUAVEVIK
             this.dtgHeaderBar1 = new DRAVEVIO.DTM500.Library.DTGHeaderBar();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.resetTree = new Telerik.WinControls.UI.RadTreeView();
+            this.navigationTree = new Telerik.WinControls.UI.RadTreeView();
             this.dtgButtonControl1 = new DRAVEVIO.DTM500.Library.DTGButtonControl();
             this.pnlControls = new System.Windows.Forms.Panel();
             this.grpCommunicationProtocol = new System.Windows.Forms.GroupBox();
@@ -54,7 +54,7 @@ namespace QUAVEVIK
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
             this.panel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.resetTree)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.navigationTree)).BeginInit();
             this.pnlControls.SuspendLayout();
             this.grpCommunicationProtocol.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -181,36 +181,36 @@ namespace QUAVEVIK
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.resetTree);
+            this.panel1.Controls.Add(this.navigationTree);
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Margin = new System.Windows.Forms.Padding(0, 0, 0, 4);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(161, 479);
             this.panel1.TabIndex = 0;
             // 
-            // resetTree
+            // navigationTree
             // 
-            this.resetTree.AccessibleName = "RadTreeView";
-            this.resetTree.AccessibleRole = System.Windows.Forms.AccessibleRole.List;
-            this.resetTree.AllowDefaultContextMenu = false;
-            this.resetTree.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.navigationTree.AccessibleName = "RadTreeView";
+            this.navigationTree.AccessibleRole = System.Windows.Forms.AccessibleRole.List;
+            this.navigationTree.AllowDefaultContextMenu = false;
+            this.navigationTree.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.resetTree.BackColor = System.Drawing.Color.Transparent;
-            this.resetTree.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("resetTree.BackgroundImage")));
-            this.resetTree.Font = new System.Drawing.Font("Tahoma", 8.6F);
-            this.resetTree.Location = new System.Drawing.Point(0, 0);
-            this.resetTree.Margin = new System.Windows.Forms.Padding(0, 0, 0, 4);
-            this.resetTree.Name = "resetTree";
+            this.navigationTree.BackColor = System.Drawing.Color.Transparent;
+            this.navigationTree.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("navigationTree.BackgroundImage")));
+            this.navigationTree.Font = new System.Drawing.Font("Tahoma", 8.6F);
+            this.navigationTree.Location = new System.Drawing.Point(0, 0);
+            this.navigationTree.Margin = new System.Windows.Forms.Padding(0, 0, 0, 4);
+            this.navigationTree.Name = "navigationTree";
             // 
             // 
             // 
-            this.resetTree.RootElement.BorderThickness = new System.Windows.Forms.Padding(1);
-            this.resetTree.ShowLines = true;
-            this.resetTree.Size = new System.Drawing.Size(159, 482);
-            this.resetTree.TabIndex = 0;
-            this.resetTree.Text = "radTreeView1";
-            this.resetTree.ThemeName = "ApplicationDefault";
+            this.navigationTree.RootElement.BorderThickness = new System.Windows.Forms.Padding(1);
+            this.navigationTree.ShowLines = true;
+            this.navigationTree.Size = new System.Drawing.Size(159, 482);
+            this.navigationTree.TabIndex = 0;
+            this.navigationTree.Text = "radTreeView1";
+            this.navigationTree.ThemeName = "ApplicationDefault";
             // 
             // dtgButtonControl1
             // 
@@ -450,7 +450,7 @@ namespace QUAVEVIK
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.resetTree)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.navigationTree)).EndInit();
             this.pnlControls.ResumeLayout(false);
             this.grpCommunicationProtocol.ResumeLayout(false);
             this.grpCommunicationProtocol.PerformLayout();
@@ -472,7 +472,7 @@ namespace QUAVEVIK
         private DRAVEVIO.DTM500.Library.DTGLblCmbUnit cboProtocol;
         private System.Windows.Forms.Label lblHint1;
         private System.Windows.Forms.Label lblHint2;
-        private Telerik.WinControls.UI.RadTreeView resetTree;
+        private Telerik.WinControls.UI.RadTreeView navigationTree;
         private DRAVEVIO.DTM500.Library.DTGHeaderBar dtgHeaderBar1;
         private DRAVEVIO.DTM500.Library.DTGCtrlItemHandler dtgCtrlItemHandler1;
         private DRAVEVIO.DTM500.Library.DTGStatusBar dtgStatusBar1;

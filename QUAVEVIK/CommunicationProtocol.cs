@@ -785,20 +785,20 @@ namespace QUAVEVIK
         private void LoadTreeNodes()
         {
             // The root node and its child use the same resource id.
-            TreeHelper.MakeTree(ref resetTree, "DTM_COMMUNICATION_PROTOCOL", "DTM_COMMUNICATION_PROTOCOL");
+            TreeHelper.MakeTree(ref navigationTree, "DTM_COMMUNICATION_PROTOCOL", "DTM_COMMUNICATION_PROTOCOL");
             // The navigation button stays disabled unless the root has at least one child. Only
             // then is the tree panel shown and expanded.
             dtgHeaderBar1.EnableNavigationButton = false;
-            if (resetTree.Nodes.Count != 0)
+            if (navigationTree.Nodes.Count != 0)
             {
                 // The root is drawn in bold, based on the control font.
-                resetTree.Nodes[0].Font = new Font(this.Font, FontStyle.Bold);
-                if (resetTree.Nodes[0].Nodes.Count > 0)
+                navigationTree.Nodes[0].Font = new Font(this.Font, FontStyle.Bold);
+                if (navigationTree.Nodes[0].Nodes.Count > 0)
                 {
-                    resetTree.Nodes[0].Nodes[0].Selected = true;
+                    navigationTree.Nodes[0].Nodes[0].Selected = true;
                     dtgHeaderBar1.EnableNavigationButton = true;
                     splitContainer1.Panel1Collapsed = false;
-                    resetTree.ExpandAll();
+                    navigationTree.ExpandAll();
                 }
             }
             

@@ -131,7 +131,7 @@ namespace QUAVEVIK
         /// <summary>
         /// RadTreeView Resource
         /// </summary>
-        private Telerik.WinControls.UI.RadTreeView resetTree;
+        private Telerik.WinControls.UI.RadTreeView navigationTree;
 
         /// <summary>
         /// DTGButtonControl Resource
@@ -773,26 +773,26 @@ namespace QUAVEVIK
         /// </summary>
         private void LoadTreeNodes()
         {
-            TreeHelper.MakeTree(ref this.resetTree, "DTM_MODBUS_PARAMETER", "DTM_MODBUS_PARAMETER");
+            TreeHelper.MakeTree(ref this.navigationTree, "DTM_MODBUS_PARAMETER", "DTM_MODBUS_PARAMETER");
             // Navigation stays disabled unless the root has at least one child. An empty tree or a
             // root-only tree leaves it off and the panel as it was.
             dtgHeaderBar1.EnableNavigationButton = false;
-            if (resetTree.Nodes.Count == 0)
+            if (navigationTree.Nodes.Count == 0)
             {
                 return;
             }
 
             // A new Font is created on every load. The root node's previous font object is simply
             // replaced.
-            this.resetTree.Nodes[0].Font = new Font(this.Font, FontStyle.Bold);
-            if (this.resetTree.Nodes[0].Nodes.Count > 0)
+            this.navigationTree.Nodes[0].Font = new Font(this.Font, FontStyle.Bold);
+            if (this.navigationTree.Nodes[0].Nodes.Count > 0)
             {
                 // Selecting the first child gives the tree a defined selection before it is
                 // expanded and shown.
-                this.resetTree.Nodes[0].Nodes[0].Selected = true;
+                this.navigationTree.Nodes[0].Nodes[0].Selected = true;
                 dtgHeaderBar1.EnableNavigationButton = true;
                 splitContainer1.Panel1Collapsed = false;
-                this.resetTree.ExpandAll(); 
+                this.navigationTree.ExpandAll(); 
             }
         }
         #endregion 
@@ -1332,7 +1332,7 @@ namespace QUAVEVIK
             this.dtgHeaderBar1 = new DRAVEVIO.DTM500.Library.DTGHeaderBar();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.resetTree = new Telerik.WinControls.UI.RadTreeView();
+            this.navigationTree = new Telerik.WinControls.UI.RadTreeView();
             this.dtgButtonControl1 = new DRAVEVIO.DTM500.Library.DTGButtonControl();
             this.pnlControls = new System.Windows.Forms.Panel();
             this.grpModbusParameter = new System.Windows.Forms.GroupBox();
@@ -1348,7 +1348,7 @@ namespace QUAVEVIK
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
             this.panel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.resetTree)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.navigationTree)).BeginInit();
             this.pnlControls.SuspendLayout();
             this.grpModbusParameter.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -1475,36 +1475,36 @@ namespace QUAVEVIK
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.resetTree);
+            this.panel1.Controls.Add(this.navigationTree);
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Margin = new System.Windows.Forms.Padding(0, 0, 0, 4);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(161, 479);
             this.panel1.TabIndex = 0;
             // 
-            // resetTree
+            // navigationTree
             // 
-            this.resetTree.AccessibleName = "RadTreeView";
-            this.resetTree.AccessibleRole = System.Windows.Forms.AccessibleRole.List;
-            this.resetTree.AllowDefaultContextMenu = false;
-            this.resetTree.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.navigationTree.AccessibleName = "RadTreeView";
+            this.navigationTree.AccessibleRole = System.Windows.Forms.AccessibleRole.List;
+            this.navigationTree.AllowDefaultContextMenu = false;
+            this.navigationTree.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.resetTree.BackColor = System.Drawing.Color.Transparent;
-            this.resetTree.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("resetTree.BackgroundImage")));
-            this.resetTree.Font = new System.Drawing.Font("Tahoma", 8.6F);
-            this.resetTree.Location = new System.Drawing.Point(0, 0);
-            this.resetTree.Margin = new System.Windows.Forms.Padding(0, 0, 0, 4);
-            this.resetTree.Name = "resetTree";
+            this.navigationTree.BackColor = System.Drawing.Color.Transparent;
+            this.navigationTree.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("navigationTree.BackgroundImage")));
+            this.navigationTree.Font = new System.Drawing.Font("Tahoma", 8.6F);
+            this.navigationTree.Location = new System.Drawing.Point(0, 0);
+            this.navigationTree.Margin = new System.Windows.Forms.Padding(0, 0, 0, 4);
+            this.navigationTree.Name = "navigationTree";
             // 
             // 
             // 
-            this.resetTree.RootElement.BorderThickness = new System.Windows.Forms.Padding(1);
-            this.resetTree.ShowLines = true;
-            this.resetTree.Size = new System.Drawing.Size(159, 482);
-            this.resetTree.TabIndex = 0;
-            this.resetTree.Text = "radTreeView1";
-            this.resetTree.ThemeName = "ApplicationDefault";
+            this.navigationTree.RootElement.BorderThickness = new System.Windows.Forms.Padding(1);
+            this.navigationTree.ShowLines = true;
+            this.navigationTree.Size = new System.Drawing.Size(159, 482);
+            this.navigationTree.TabIndex = 0;
+            this.navigationTree.Text = "radTreeView1";
+            this.navigationTree.ThemeName = "ApplicationDefault";
             // 
             // dtgButtonControl1
             // 
@@ -1886,7 +1886,7 @@ namespace QUAVEVIK
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.resetTree)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.navigationTree)).EndInit();
             this.pnlControls.ResumeLayout(false);
             this.grpModbusParameter.ResumeLayout(false);
             this.grpModbusParameter.PerformLayout();

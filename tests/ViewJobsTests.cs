@@ -155,7 +155,7 @@ namespace Tests
         {
             using (Host host = new Host(view))
             {
-                RadTreeView tree = host.Find<RadTreeView>("resetTree");
+                RadTreeView tree = host.Find<RadTreeView>("navigationTree");
                 SplitContainer split = host.Find<SplitContainer>("splitContainer1");
                 Assert.True(tree.Nodes[0].Nodes[0].Selected);
                 Assert.True(tree.Nodes[0].IsExpanded);
