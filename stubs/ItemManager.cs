@@ -9,7 +9,7 @@ namespace StandIn
 {
     public sealed class ItemManager : IAppletItemManager
     {
-        /// <summary>State sent with every change notice: a plain new value (none of 0, 8, 16).</summary>
+        /// <summary>State sent with every change notice: a plain new value (none of the AppletItemState_Flags bits).</summary>
         public const int StateValueChanged = 1;
 
         private sealed class Item

@@ -86,7 +86,8 @@ namespace Tests
         {
             using (Host host = new Host(view))
             {
-                foreach (int state in new[] { 0, 8, 16, 8 | 1, 16 | 1 })
+                const int Fetched = (int)AppletItemState_Flags.StateFetchedValuesFlag, Writing = (int)AppletItemState_Flags.StateWritingFromDevice;
+                foreach (int state in new[] { (int)AppletItemState_Flags.NoErrorVerdictFlag, Fetched, Writing, Fetched | ItemManager.StateValueChanged, Writing | ItemManager.StateValueChanged })
                 {
                     host.Dtm.Items.Put("&&private&&PreparetoRelease", true, state);
                     host.Dtm.Items.Put(FrameDtm.LockedItem, true, state);
